@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Brake_Light : MonoBehaviour {
+	
+	public virtual void Update () {
+	}
+	
+	
+}

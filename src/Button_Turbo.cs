@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Declares no members and adds no behaviour of its own.
+/// </summary>
+[Serializable]
+public class Button_Turbo : MonoBehaviour
+{
+}

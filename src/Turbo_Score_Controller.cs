@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public partial class Turbo_Score_Controller : MonoBehaviour
+{
+	public static float turbo_score ;
+	public bool shade;
+	
+	/// <summary>
+	/// The static value is redrawn every frame. The shade field is not read here.
+	/// </summary>
+	public virtual void  Update (){
+		((Text) this.GetComponent<Text>()).text = turbo_score.ToString("f0");
+	}
+	public virtual void Main(){}
+}
