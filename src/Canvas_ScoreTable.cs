@@ -73,6 +73,7 @@ public class Canvas_ScoreTable : MonoBehaviour { // class
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 		// Saving the level before the next screen loads makes progress survive a quit during
 		// loading.
+		Controller.level = Controller.level + 1;
 		PlayerPrefs.SetInt("level", Controller.level);
 		Instantiate(next);
 		
