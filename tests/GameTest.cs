@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -55,6 +56,26 @@ public abstract class GameTest
         return child;
     }
 
+    /// <summary>Random.Range gives these values in turn, each held within its range, the last one from then on.</summary>
+    protected static void Roll(params int[] values) => Random.source = new Rolls(new Queue<int>(values));
+
+    class Rolls(Queue<int> values) : System.Random
+    {
+        public override int Next(int min, int max) => System.Math.Clamp(values.Count > 1 ? values.Dequeue() : values.Peek(), min, max - 1);
+    }
+
+    /// <summary>A collider on an object of its own, tagged as the other object of a contact.</summary>
+    protected static Collider Tagged(string tag) => new GameObject(tag) { tag = tag }.AddComponent<Collider>();
+
+    /// <summary>Steps frames for that many seconds, sending the message at the end of each, as the physics engine sends OnTriggerStay.</summary>
+    protected static void Touch(Component target, string message, object value, float seconds, float dt = 0.02f)
+    {
+        for (var t = 0f; t < seconds - dt / 2; t += dt) { Host.Step(dt); target.gameObject.SendMessage(message, value); }
+        Assert.Empty(Host.errors);
+    }
+
+    protected static void Send(Component target, string message, object value = null) => target.gameObject.SendMessage(message, value);
+
     /// <summary>A new run of the game: the scene and the engine start anew, saved values stay.</summary>
     protected static void NewRun()
     {
@@ -64,4 +85,17 @@ public abstract class GameTest
         Controller.music = 0;
         new GameObject("Controller").AddComponent<Controller>();
     }
+}
+
+/// <summary>Keeps the names of the messages that the scripts send to an object such as "HeyZap" or "GPGS".</summary>
+public class Receiver : MonoBehaviour
+{
+    public List<string> got = new List<string>();
+    void Show() => got.Add("Show");
+    void Banner_Show() => got.Add("Banner_Show");
+    void Banner_Hide() => got.Add("Banner_Hide");
+    void Login() => got.Add("Login");
+    void ShowLeaderBoard() => got.Add("ShowLeaderBoard");
+    void Audio_Click() => got.Add("Audio_Click");
+    void Crash() => got.Add("Crash");
 }

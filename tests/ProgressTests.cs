@@ -13,7 +13,7 @@ public class ProgressTests : GameTest
         table.next = Host.Prefab("Loading");
         Controller.level = 3;
         Run(0.1f);
-        table.gameObject.SendMessage("Next");
+        Send(table, "Next");
         Run(0.1f);
         Assert.Equal(4, Controller.level);
         Assert.NotNull(GameObject.Find("Loading(Clone)"));
@@ -32,7 +32,7 @@ public class ProgressTests : GameTest
         button.button_false = new Sprite("off");
         Run(0.1f);
         Assert.True(music.isPlaying);
-        button.gameObject.SendMessage("Button");
+        Send(button, "Button");
         Assert.False(music.isPlaying);
         Assert.Equal("off", button.GetComponent<Image>().sprite.name);
 
