@@ -93,7 +93,7 @@ namespace UnityEngine
             if (obj.destroyed) return;
             obj.transform.parent?.children.Remove(obj.transform);
             foreach (var child in obj.transform.children.ToList()) Remove(child.gameObject);
-            obj.destroyed = true;
+            obj.destroyed = obj.transform.destroyed = true;
             foreach (var component in obj.components) component.destroyed = true;
             objects.Remove(obj);
         }
