@@ -76,6 +76,16 @@ public abstract class GameTest
 
     protected static void Send(Component target, string message, object value = null) => target.gameObject.SendMessage(message, value);
 
+    /// <summary>What the action prints.</summary>
+    protected static string Printed(System.Action action)
+    {
+        var console = System.Console.Out;
+        var output = new StringWriter();
+        System.Console.SetOut(output);
+        try { action(); } finally { System.Console.SetOut(console); }
+        return output.ToString();
+    }
+
     /// <summary>A new run of the game: the scene and the engine start anew, saved values stay.</summary>
     protected static void NewRun()
     {
