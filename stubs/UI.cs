@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI components: they draw nothing and keep what the scripts set.
+// Stand-in for the Unity engine: its UI components (UnityEngine.UI) draw nothing and keep what the scripts set.
 namespace UnityEngine.UI
 {
     public class Text : Behaviour

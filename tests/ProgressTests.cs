@@ -113,6 +113,7 @@ public class ScreenTests : GameTest
         Run(0.25f);
         Assert.False(light.enabled);
         Add<Canvas_GamePlay>("Canvas");
+        Buttons.siren = false;
         Send(Add<Buttons>("Buttons"), "Button_Siren");
         var horn = Add<Button_Horn>("Horn", typeof(AudioSource));
         Send(horn, "Horn_Start");
