@@ -65,6 +65,9 @@ namespace UnityEngine
             {
                 var q = normalized;
                 var sinX = Math.Clamp(-2 * (q.y * q.z - q.w * q.x), -1f, 1f);
+                // At x = 90 or 270 only y - z or y + z is fixed: the whole turn goes into y, with z 0.
+                if (MathF.Abs(sinX) > 0.999999f)
+                    return new Vector3(Wrap(MathF.Asin(sinX)), Wrap(MathF.Atan2(2 * (q.w * q.y - q.x * q.z), 1 - 2 * (q.y * q.y + q.z * q.z))), 0);
                 return new Vector3(
                     Wrap(MathF.Asin(sinX)),
                     Wrap(MathF.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y))),

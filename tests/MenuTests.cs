@@ -163,10 +163,12 @@ public class MenuTests : GameTest
         var turning = new[] { "X", "Y", "Z" }.Select(axis => { var rotate = Add<RotateObjects>(axis); rotate.angle = axis; return rotate.transform; }).ToArray();
         var sign = Add<Texture_Update>("Sign", typeof(Renderer));
         sign.item_c_04 = new Texture("4");
-        Roll(4, 45);
+        turning[0].eulerAngles = new Vector3(0, 30, 0);
+        Roll(4, 90);
         Run(1);
         Assert.Equal("4", sign.GetComponent<Renderer>().material.mainTexture.name);
-        Assert.Equal(45, turning[0].eulerAngles.x, 0.01);
+        Assert.Equal(90, turning[0].eulerAngles.x, 0.01);
+        Assert.Equal(30, turning[0].eulerAngles.y, 0.01);
         Assert.Equal(160, turning[1].eulerAngles.y, 0.5);
         Assert.Equal(160, turning[2].eulerAngles.z, 0.5);
     }
