@@ -12,13 +12,16 @@ public class Audio_Controller : MonoBehaviour
     public AudioClip paint;
     public AudioClip powerup;
     public AudioClip cant;
+    [NonSerialized]
+    public static Audio_Controller kept;
     public Audio_Controller()
     {
     }
     public void Start()
     {
-        // Keeps one audio player alive across scene loads; each scene that also holds one adds
-        // another persistent copy.
+        // Keeps one audio player alive across scene loads; a copy in a scene loaded later goes.
+        if (kept && kept != this) { Destroy(gameObject); return; }
+        kept = this;
         UnityEngine.Object.DontDestroyOnLoad(gameObject);   
     }
     /// <summary>

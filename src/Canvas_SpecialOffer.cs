@@ -37,9 +37,6 @@ public class Canvas_SpecialOffer : MonoBehaviour { // class
 		// The Android back button closes the offer just like the close button does.
 		if(Input.GetKeyDown(KeyCode.Escape)){
 			
-			// Close plays its own click as well, so the back button makes the click sound twice.
-			GameObject.Find("Audio_Controller").SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
-			
 			Close();
 			
 			

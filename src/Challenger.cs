@@ -51,12 +51,12 @@ public class Challenger : MonoBehaviour {
 		
 		if(position == 1){
 		local_position = transform.localPosition;
-		local_position.x = position_03;
+		local_position.x = position_01;
 		transform.localPosition = local_position;
 		}
 		if(position == 2){
 		local_position = transform.localPosition;
-		local_position.x = position_04;
+		local_position.x = position_02;
 		transform.localPosition = local_position;
 		}
 		if(position == 3){

@@ -36,6 +36,7 @@ public class Position_Controller : MonoBehaviour {
 		player = GameObject.Find("Player_Object");
 		challenger_01 = GameObject.Find("Challenger_01");
 		challenger_02 = GameObject.Find("Challenger_02");
+		challenger_03 = GameObject.Find("Challenger_03");
 
 	}
 
@@ -53,6 +54,13 @@ public class Position_Controller : MonoBehaviour {
 			challenger_02_ahead = 1;
 		} else {
 			challenger_02_ahead = 0;
+		}
+
+		// ChALLENGER_03, where the race has one
+		if (challenger_03 != null && challenger_03.transform.position.z > player.transform.position.z) {
+			challenger_03_ahead = 1;
+		} else {
+			challenger_03_ahead = 0;
 		}
 
 		// ALL

@@ -28,9 +28,9 @@ public class RoadBlock_01 : MonoBehaviour
             // Only a moving block left of x = -1 gets turned.
             if (!(transform.position.x >= -1))
             {
-                var rot = transform.rotation;
+                var rot = transform.eulerAngles;
                 rot.y = 180f;
-                transform.rotation = rot;
+                transform.eulerAngles = rot;
             }
         }
     }

@@ -43,7 +43,7 @@ public class MenuTests : GameTest
         Run(0.02f);
         Send(canvas, "Pause");
         Assert.Equal((0f, false, true, false), (Time.timeScale, sound.isPlaying, Controller.paused, Controller.can_play));
-        Assert.Equal(2, audio.got.Count);
+        Assert.Single(audio.got);
         Once("Pause(Clone)");
         Assert.Null(GameObject.Find("Pause(Clone)"));
 
@@ -116,7 +116,7 @@ public class MenuTests : GameTest
         Assert.Single(audio.got);
         Host.Press(KeyCode.Escape);
         Run(0.02f);
-        Assert.Equal((0, false, 3), (Canvas_Main_Menu.canvas_layer, (bool)offer, audio.got.Count));
+        Assert.Equal((0, false, 2), (Canvas_Main_Menu.canvas_layer, (bool)offer, audio.got.Count));
         var other = Add<Canvas_SpecialOffer>("Other");
         Run(0.02f);
         Send(other, "Close");

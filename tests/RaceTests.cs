@@ -129,7 +129,7 @@ public class RaceTests : GameTest
         var root = Add<Receiver>("Rival");
         var rider = Child(root.gameObject, "Rider").AddComponent<Challenger>();
         rider.challenger = true;
-        (rider.position_03, rider.position_04) = (-2, 2);
+        (rider.position_01, rider.position_03) = (-2, 2);
         (rider.challenger_01, rider.challenger_02, rider.challenger_03) = (new GameObject("Model 1"), new GameObject("Model 2"), new GameObject("Model 3"));
         rider.challenger_02.SetActive(false);
         rider.effect_explosion = Host.Prefab("Explosion");
@@ -218,6 +218,7 @@ public class RaceTests : GameTest
         var place = Add<Position_Controller>("Place", typeof(Image));
         (place.position_01, place.position_02, place.position_03) = (new Sprite("1st"), new Sprite("2nd"), new Sprite("3rd"));
         (place.player, place.challenger_01, place.challenger_02) = (player, new GameObject("Challenger_01"), new GameObject("Challenger_02"));
+        var third = new GameObject("Challenger_03");
         place.challenger_01.transform.position = new Vector3(0, 0, 10);
         Controller.level = 2;
         var finals = new CheckPoint_Final[2];
@@ -246,6 +247,9 @@ public class RaceTests : GameTest
         Controller.can_play = true;
         Send(finals[1], "OnTriggerEnter", collider);
         Once("Next(Clone)");
+        third.transform.position = new Vector3(0, 0, 10);
+        Run(0.02f);
+        Assert.Equal("2nd", place.GetComponent<Image>().sprite.name);
     }
 
     [Fact]

@@ -67,7 +67,7 @@ public class TrafficTests : GameTest
         center.transform.position = new Vector3(3, 0, 30);
         Run(1.1f);
         Assert.Equal(0, center.transform.position.x);
-        Assert.Equal(180, block.transform.eulerAngles.y, 1.0);
+        Assert.Equal(180, block.transform.eulerAngles.y, 0.01);
         Assert.Equal(118.8, block.transform.position.z, 0.1);
         Send(block, "OnTriggerEnter", Tagged("Player"));
         Assert.Equal("default", block.roadblock.GetComponent<Animation>().played);
