@@ -14,9 +14,6 @@ public class Audio_Controller : MonoBehaviour
     public AudioClip cant;
     [NonSerialized]
     public static Audio_Controller kept;
-    public Audio_Controller()
-    {
-    }
     public void Start()
     {
         // Keeps one audio player alive across scene loads; a copy in a scene loaded later goes.
@@ -56,8 +53,5 @@ public class Audio_Controller : MonoBehaviour
     public void Audio_Cant()
     {
         GetComponent<AudioSource>().PlayOneShot(cant);      
-    }
-    public void Main()
-    {
     }
 }

@@ -19,5 +19,4 @@ public partial class Button_Gift : MonoBehaviour
 			obj.transform.name = "Gift";
 		}
 	}
-	public virtual void Main(){}
 }

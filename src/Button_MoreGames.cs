@@ -9,5 +9,4 @@ public partial class Button_MoreGames : MonoBehaviour
 		// The market scheme opens the store app's search on Android.
 		Application.OpenURL("market://search?q=Torvofen Games");
 	}
-	public virtual void Main(){}
 }

@@ -17,11 +17,9 @@ public class Camera_Controller : MonoBehaviour
     public GameObject camera_02;
     public GameObject controls;
     public Transform[] passenger;
-    public int passenger_qty;
+    public int passenger_qty = 1;
     public GameObject player;
     public GameObject passenger_creator;
-
-    public Camera_Controller() => passenger_qty = 1;
 
     [NonSerialized]
     public static int camera_obj = 1;
@@ -94,8 +92,5 @@ public class Camera_Controller : MonoBehaviour
         camera_01.SetActive(true);
         camera_02.SetActive(false);
         controls.SetActive(true);
-    }
-    public void Main()
-    {
     }
 }

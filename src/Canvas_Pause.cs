@@ -47,5 +47,4 @@ public partial class Canvas_Pause : MonoBehaviour
 		Application.LoadLevel("MainMenu");
 		Destroy(gameObject);
 	}
-	public virtual void Main(){}
 }

@@ -22,5 +22,4 @@ public partial class Canvas_Pause_GamePlay : MonoBehaviour
 			Pause();
 		}
 	}
-	public virtual void Main(){}
 }

@@ -6,9 +6,6 @@ using UnityEngine.UI;
 [Serializable]
 public class ChartBoost_Show : MonoBehaviour
 {
-    public ChartBoost_Show()
-    {
-    }
     /// <summary>
     /// Shows the cached interstitial shortly after the scene opens, then requests the next one.
     /// </summary>
@@ -19,8 +16,5 @@ public class ChartBoost_Show : MonoBehaviour
         yield return new WaitForSeconds(1f);
         // Preloads again so a later ChartBoost_Show has an ad ready.
         ChartboostAd.Instance().LoadInterstitialAd(true);   
-    }
-    public void Main()
-    {
     }
 }

@@ -15,5 +15,4 @@ public partial class CheckPoint_Time_Creator : MonoBehaviour
 			creator.transform.position = transform.position;
 		}
 	}
-	public virtual void Main(){}
 }

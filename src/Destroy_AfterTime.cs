@@ -6,8 +6,7 @@ using UnityEngine.UI;
 [Serializable]
 public class Destroy_AfterTime : MonoBehaviour
 {
-    public float time;
-    public Destroy_AfterTime() => time = 1f;
+    public float time = 1f;
     /// <summary>
     /// Removes this object time seconds after it starts; the default is 1 second.
     /// </summary>
@@ -15,8 +14,5 @@ public class Destroy_AfterTime : MonoBehaviour
     {
         yield return new WaitForSeconds(time);
         Destroy(gameObject);    
-    }
-    public void Main()
-    {
     }
 }

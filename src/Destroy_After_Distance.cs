@@ -7,9 +7,6 @@ using UnityEngine.UI;
 public class Destroy_After_Distance : MonoBehaviour
 {
     public GameObject player;
-    public Destroy_After_Distance()
-    {
-    }
     /// <summary>
     /// Waits 0.1 s before looking up the player, likely so it exists by then; if it is never found,
     /// the check throws.
@@ -30,8 +27,5 @@ public class Destroy_After_Distance : MonoBehaviour
                 Destroy(gameObject);    
             yield return new WaitForSeconds(0.4f);
         }
-    }
-    public void Main()
-    {
     }
 }

@@ -5,9 +5,8 @@ using UnityEngine.UI;
 [Serializable]
 public class Destroy_After_Surpass : MonoBehaviour
 {
-    public float distance;
+    public float distance = 80f;
     public GameObject player;
-    public Destroy_After_Surpass() => distance = 80f;
     public void Start() => player = GameObject.Find("Player_Object");
     /// <summary>
     /// Checked every frame: the object is removed once it is more than distance units behind the
@@ -17,8 +16,5 @@ public class Destroy_After_Surpass : MonoBehaviour
     {
         if (transform.position.z < player.transform.position.z - distance)
             Destroy(gameObject);
-    }
-    public void Main()
-    {
     }
 }

@@ -12,5 +12,4 @@ public partial class Flip : MonoBehaviour
 			transform.localScale = new Vector3(-1, transform.localScale.y, transform.localScale.z);
 		}
 	}
-	public virtual void Main(){}
 }

@@ -6,9 +6,6 @@ using UnityEngine.UI;
 public class Follow_Target : MonoBehaviour
 {
     public GameObject target;
-    public Follow_Target()
-    {
-    }
     public void Start()
     {
     }
@@ -19,8 +16,5 @@ public class Follow_Target : MonoBehaviour
     {
         transform.position = target.transform.position;
         transform.rotation = target.transform.rotation; 
-    }
-    public void Main()
-    {
     }
 }

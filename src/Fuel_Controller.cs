@@ -47,5 +47,4 @@ public partial class Fuel_Controller : MonoBehaviour
 	public virtual void  Finished (){
 		Instantiate(scoretable_restart);
 	}
-	public virtual void Main(){}
 }

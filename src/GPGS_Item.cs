@@ -6,8 +6,7 @@ using UnityEngine.UI;
 [Serializable]
 public class GPGS_Item : MonoBehaviour
 {
-    public int item;
-    public GPGS_Item() => this.item = 1;
+    public int item = 1;
     /// <summary>
     /// Grants the purchase picked by item: 1 adds 50000 coins, 2 adds 100000, 3 unlocks every
     /// player object and locker item.
@@ -69,8 +68,5 @@ public class GPGS_Item : MonoBehaviour
             PlayerPrefs.SetInt("locker_item_c_09", 1);
             PlayerPrefs.SetInt("locker_item_c_10", 1);
         }
-    }
-    public void Main()
-    {
     }
 }

@@ -7,9 +7,6 @@ using UnityEngine.UI;
 public class GamePlay_Controller : MonoBehaviour
 {
     public bool mainmenu;
-    public GamePlay_Controller()
-    {
-    }
     /// <summary>
     /// Resets distance and scores at the start of a run; outside the main menu, input is blocked
     /// until Game_Start unblocks it after 5 s.
@@ -36,8 +33,5 @@ public class GamePlay_Controller : MonoBehaviour
         yield return new WaitForSeconds(5f);
         if (!mainmenu)
             Controller.can_play = true; 
-    }
-    public void Main()
-    {
     }
 }

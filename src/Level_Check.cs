@@ -28,5 +28,4 @@ public partial class Level_Check : MonoBehaviour
 			}
 		}
 	}
-	public virtual void Main(){}
 }

@@ -24,5 +24,4 @@ public partial class Level_Controller : MonoBehaviour
 			((Text) this.GetComponent<Text>()).text = minimum_score.ToString("f0");
 		}
 	}
-	public virtual void Main(){}
 }

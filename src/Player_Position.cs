@@ -12,13 +12,8 @@ public class Player_Position : MonoBehaviour
     /// SmoothDamp's running velocity, shared by all four targets, so a lane change starts from the
     /// current sideways speed.
     /// </summary>
-    public float yVelocity;
+    public float yVelocity = 0.3f;
     public float smoothTime = 0.3f;
-
-    public Player_Position()
-    {
-        yVelocity = 0.3f;
-    }
 
     [NonSerialized]
     public static int position = 2;

@@ -13,5 +13,4 @@ public partial class Record_Controller : MonoBehaviour
 	public virtual void  Update (){
 		((Text) this.GetComponent<Text>()).text = record.ToString("f0");
 	}
-	public virtual void Main(){}
 }

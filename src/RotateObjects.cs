@@ -6,8 +6,7 @@ using UnityEngine.UI;
 public class RotateObjects : MonoBehaviour
 {
     public string angle;
-    public int rotationSpeed;
-    public RotateObjects() => rotationSpeed = 160;
+    public int rotationSpeed = 160;
 
     public void Update()
     {
@@ -35,8 +34,5 @@ public class RotateObjects : MonoBehaviour
             angles_z.z = new_z;
             transform.eulerAngles = angles_z; 
         }
-    }
-    public void Main()
-    {
     }
 }

@@ -13,5 +13,4 @@ public partial class Score_Controller : MonoBehaviour
 	public virtual void  Update (){
 		((Text) this.GetComponent<Text>()).text = score.ToString("f0");
 	}
-	public virtual void Main(){}
 }

@@ -14,5 +14,4 @@ public partial class Side_Right : MonoBehaviour
 			other.transform.position = pos;
 		}
 	}
-	public virtual void Main(){}
 }

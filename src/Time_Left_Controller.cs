@@ -15,5 +15,4 @@ public partial class Time_Left_Controller : MonoBehaviour
 	public virtual void  Update (){
 		((Text) this.GetComponent<Text>()).text = time_left.ToString("f0");
 	}
-	public virtual void Main(){}
 }

@@ -14,5 +14,4 @@ public partial class Turbo_Score_Controller : MonoBehaviour
 	public virtual void  Update (){
 		((Text) this.GetComponent<Text>()).text = turbo_score.ToString("f0");
 	}
-	public virtual void Main(){}
 }

@@ -11,9 +11,6 @@ public class Var_Test : MonoBehaviour
     public bool add_money_big;
 
     public bool resert_vars;
-    public Var_Test()
-    {
-    }
     /// <summary>
     /// Debug toggles applied one second after start; the reset runs before any money is added.
     /// </summary>
@@ -26,8 +23,5 @@ public class Var_Test : MonoBehaviour
             Controller.money += 60000;      
         if (add_money_big)
             Controller.money += 8800000;
-    }
-    public void Main()
-    {
     }
 }

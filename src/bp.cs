@@ -24,5 +24,4 @@ public partial class bp : MonoBehaviour
 		eff.transform.position = transform.position;
 		Destroy(gameObject);
 	}
-	public virtual void Main(){}
 }

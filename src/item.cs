@@ -5,8 +5,7 @@ using UnityEngine.UI;
 [Serializable]
 public class item : MonoBehaviour
 {
-    public int ct;
-    public item() => ct = 1;
+    public int ct = 1;
     /// <summary>
     /// Unlocks the player object numbered by ct, from 1 to 6; any other value does nothing.
     /// </summary>
@@ -44,8 +43,5 @@ public class item : MonoBehaviour
             Shop.player_object_06 = 1;
             PlayerPrefs.SetInt("player_object_06", 1);
         }
-    }
-    public void Main()
-    {
     }
 }
