@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Button_Gift : MonoBehaviour
+public class Button_Gift : MonoBehaviour
 {
 	public GameObject gift;
 
@@ -14,8 +14,8 @@ public partial class Button_Gift : MonoBehaviour
 	public virtual void  Button (){
 		// The name lookup prevents more than one gift popup at a time. The rename below makes the
 		// popup findable.
-		if (!(bool)GameObject.Find("Gift")){
-			GameObject obj = (GameObject) Instantiate(gift);
+		if (!GameObject.Find("Gift")){
+			GameObject obj = Instantiate(gift);
 			obj.transform.name = "Gift";
 		}
 	}

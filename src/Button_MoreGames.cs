@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Button_MoreGames : MonoBehaviour
+public class Button_MoreGames : MonoBehaviour
 {
 	public virtual void  Button (){
 		// The market scheme opens the store app's search on Android.

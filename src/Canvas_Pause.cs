@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Canvas_Pause : MonoBehaviour
+public class Canvas_Pause : MonoBehaviour
 {
 	public GameObject settings;
 	public GameObject main_menu;

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Canvas_Pause_GamePlay : MonoBehaviour
+public class Canvas_Pause_GamePlay : MonoBehaviour
 {
 	public GameObject pause;
 	public virtual void  Pause (){

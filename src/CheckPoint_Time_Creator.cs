@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class CheckPoint_Time_Creator : MonoBehaviour
+public class CheckPoint_Time_Creator : MonoBehaviour
 {
 	public GameObject checkpoint_time_set;
 
@@ -11,7 +11,7 @@ public partial class CheckPoint_Time_Creator : MonoBehaviour
 	public virtual void  Start (){
 		// A pickup set is spawned only if less than 30 time remains when this object starts.
 		if (Timer_Controller.time < 30){
-			GameObject creator = (GameObject) Instantiate(checkpoint_time_set);
+			GameObject creator = Instantiate(checkpoint_time_set);
 			creator.transform.position = transform.position;
 		}
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Flip : MonoBehaviour
+public class Flip : MonoBehaviour
 {
 	public virtual void  Start (){
 		// The integer Range excludes 10, so 5 of 9 outcomes flip. The flip sets x to -1 regardless

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Fuel_Controller : MonoBehaviour
+public class Fuel_Controller : MonoBehaviour
 {
 	public bool finished;	
 	public GameObject scoretable_restart;
@@ -15,21 +15,21 @@ public partial class Fuel_Controller : MonoBehaviour
 		// The gauge drains 0.03 per second, so a full gauge (scale 1) empties in about 33 seconds.
 		// Both axes are taken from y, so x always follows y.
 		if (Controller.can_play == true){
-			((RectTransform) this.GetComponent<RectTransform>()).localScale = new Vector3(((RectTransform) this.GetComponent<RectTransform>()).localScale.y - (0.03f * Time.deltaTime), ((RectTransform) this.GetComponent<RectTransform>()).localScale.y - (0.03f * Time.deltaTime), 1);
+			GetComponent<RectTransform>().localScale = new Vector3(GetComponent<RectTransform>().localScale.y - (0.03f * Time.deltaTime), GetComponent<RectTransform>().localScale.y - (0.03f * Time.deltaTime), 1);
 		}
-		if (((RectTransform) this.GetComponent<RectTransform>()).localScale.y <= 0){
-			((RectTransform) this.GetComponent<RectTransform>()).localScale = new Vector3(0, 0, 1);
+		if (GetComponent<RectTransform>().localScale.y <= 0){
+			GetComponent<RectTransform>().localScale = new Vector3(0, 0, 1);
 			// The finished flag ensures Finished fires only once per run, even though the scale
 			// stays at zero on later frames.
-			if (Controller.can_play == true && !(finished)){
+			if (Controller.can_play == true && !finished){
 				Controller.can_play = false;
 				finished = true;
 				Finished();
 			}
 		}
 		// Clamps overfill, such as from Fuel_Add, back to full on the next frame.
-		if (((RectTransform) this.GetComponent<RectTransform>()).localScale.y > 1){
-			((RectTransform) this.GetComponent<RectTransform>()).localScale = new Vector3(1, 1, 1);
+		if (GetComponent<RectTransform>().localScale.y > 1){
+			GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
 		}
 	}
 	
@@ -39,9 +39,9 @@ public partial class Fuel_Controller : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator  Fuel_Add (){
 		yield return new WaitForSeconds (0.5f);
-		Vector3 scale = ((RectTransform) this.GetComponent<RectTransform>()).localScale;
+		Vector3 scale = GetComponent<RectTransform>().localScale;
 		scale.y = scale.y + 0.4f;
-		((RectTransform) this.GetComponent<RectTransform>()).localScale = scale;
+		GetComponent<RectTransform>().localScale = scale;
 	}
 	
 	public virtual void  Finished (){

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Level_Check : MonoBehaviour
+public class Level_Check : MonoBehaviour
 {
 	public float count;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Level_Controller : MonoBehaviour
+public class Level_Controller : MonoBehaviour
 {
 	public static int minimum_score = 400;
 	public bool level_bool;
@@ -18,10 +18,10 @@ public partial class Level_Controller : MonoBehaviour
 	}
 	public virtual void  Update (){
 		if (level_bool == true){
-			((Text) this.GetComponent<Text>()).text = Controller.level.ToString("f0");
+			GetComponent<Text>().text = Controller.level.ToString("f0");
 		}
 		if (minimum_score_bool == true){
-			((Text) this.GetComponent<Text>()).text = minimum_score.ToString("f0");
+			GetComponent<Text>().text = minimum_score.ToString("f0");
 		}
 	}
 }

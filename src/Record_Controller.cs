@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Record_Controller : MonoBehaviour
+public class Record_Controller : MonoBehaviour
 {
 	public static int record ;
 	
@@ -11,6 +11,6 @@ public partial class Record_Controller : MonoBehaviour
 	/// The text is refreshed every frame so it follows changes to the static record.
 	/// </summary>
 	public virtual void  Update (){
-		((Text) this.GetComponent<Text>()).text = record.ToString("f0");
+		GetComponent<Text>().text = record.ToString("f0");
 	}
 }

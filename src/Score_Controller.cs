@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Score_Controller : MonoBehaviour
+public class Score_Controller : MonoBehaviour
 {
 	public static int score ;
 	
@@ -11,6 +11,6 @@ public partial class Score_Controller : MonoBehaviour
 	/// The text is refreshed every frame so it follows changes to the static score.
 	/// </summary>
 	public virtual void  Update (){
-		((Text) this.GetComponent<Text>()).text = score.ToString("f0");
+		GetComponent<Text>().text = score.ToString("f0");
 	}
 }

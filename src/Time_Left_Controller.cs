@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Time_Left_Controller : MonoBehaviour
+public class Time_Left_Controller : MonoBehaviour
 {
 	public static float time_left;
 	
@@ -13,6 +13,6 @@ public partial class Time_Left_Controller : MonoBehaviour
 	}
 	
 	public virtual void  Update (){
-		((Text) this.GetComponent<Text>()).text = time_left.ToString("f0");
+		GetComponent<Text>().text = time_left.ToString("f0");
 	}
 }

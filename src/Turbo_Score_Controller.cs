@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class Turbo_Score_Controller : MonoBehaviour
+public class Turbo_Score_Controller : MonoBehaviour
 {
 	public static float turbo_score ;
 	public bool shade;
@@ -12,6 +12,6 @@ public partial class Turbo_Score_Controller : MonoBehaviour
 	/// The static value is redrawn every frame. The shade field is not read here.
 	/// </summary>
 	public virtual void  Update (){
-		((Text) this.GetComponent<Text>()).text = turbo_score.ToString("f0");
+		GetComponent<Text>().text = turbo_score.ToString("f0");
 	}
 }

@@ -8,7 +8,7 @@ public class Turbo_Trigger : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((other.transform).tag == "player_collider")
+        if (other.transform.tag == "player_collider")
         {
             Instantiate(effect_turbo);
             // Removed at once, so one pickup yields one effect.

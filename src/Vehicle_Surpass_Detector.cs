@@ -8,7 +8,7 @@ public class Vehicle_Surpass_Detector : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if (Controller.can_play && (other.transform).tag == "player_collider")
+        if (Controller.can_play && other.transform.tag == "player_collider")
         {
             var effect_clone = Instantiate(effect);
             // Removed on first player contact, so each overtake spawns one effect.

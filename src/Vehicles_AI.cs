@@ -25,11 +25,11 @@ public class Vehicles_AI : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(Collider other)
     {
-        if ((other.transform).tag == "road")
+        if (other.transform.tag == "road")
         {
             if (FR)
             {
-                var new_y = (transform.root.eulerAngles).y - (turn_speed*Time.deltaTime);
+                var new_y = transform.root.eulerAngles.y - (turn_speed*Time.deltaTime);
                 var angles = transform.root.eulerAngles;
                 angles.y = new_y;
                 transform.root.eulerAngles = angles;
@@ -37,7 +37,7 @@ public class Vehicles_AI : MonoBehaviour
 
             if (FL)
             {
-                var new_y = (transform.root.eulerAngles).y + (turn_speed*Time.deltaTime);
+                var new_y = transform.root.eulerAngles.y + (turn_speed*Time.deltaTime);
                 var angles = transform.root.eulerAngles;
                 angles.y = new_y;
                 transform.root.eulerAngles = angles;

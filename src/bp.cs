@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [Serializable]
-public partial class bp : MonoBehaviour
+public class bp : MonoBehaviour
 {
 	public GameObject effect;
 	public virtual void  Start (){
@@ -20,7 +20,7 @@ public partial class bp : MonoBehaviour
 	public virtual void  CheckPoint_Time (){
 		// Each pickup adds 20 to the timer and then removes itself.
 		Timer_Controller.time += 20;
-		GameObject eff = (GameObject) Instantiate(effect);
+		GameObject eff = Instantiate(effect);
 		eff.transform.position = transform.position;
 		Destroy(gameObject);
 	}
