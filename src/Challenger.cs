@@ -85,7 +85,6 @@ public class Challenger : MonoBehaviour {
 	
 	public virtual void  Update (){
 	
-	if (this.GetType () != null){
 	if(crashed != true){
 			Vector3 local_position = transform.localPosition;
 			local_position.z = 0;
@@ -136,7 +135,6 @@ public class Challenger : MonoBehaviour {
 		}
 		
 		}
-	}
 		
 	}
 	

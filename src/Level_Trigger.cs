@@ -31,11 +31,10 @@ public class Level_Trigger : MonoBehaviour {
 	}
 
 	public void OnTriggerEnter (Collider other){
-		var ha = true;
 
 		// Only colliders tagged player_collider spawn segments.
 		if (other.transform.tag == ("player_collider")) {
-			if (forward == ha) {
+			if (forward == true) {
 				// Cleared first so the forward segment spawns once per trigger. backward, left and
 				// right stay set and spawn again on every entry.
 				forward = false;
@@ -48,7 +47,7 @@ public class Level_Trigger : MonoBehaviour {
 				// Any "city" in the clone's name becomes "cityclone".
 				newlev_C.name = newlev_C.name.Replace ("city", "cityclone");
 			}
-			if (backward == ha) {
+			if (backward == true) {
 				
 				GameObject newlev_B = Instantiate (level [Random.Range (0, level_qty)]);
 				newlev_B.name = newlev_B.name.Replace ("city", "cityclone");
@@ -56,14 +55,14 @@ public class Level_Trigger : MonoBehaviour {
 				newlev_B_position.z = transform.parent.transform.position.z - distance;
 				newlev_B.transform.position = newlev_B_position;
 			}
-			if (left == ha) {
+			if (left == true) {
 				GameObject 	newlev_E = Instantiate (level [Random.Range (0, level_qty)]);
 				newlev_E.name = newlev_E.name.Replace ("city", "cityclone");
 				Vector3 newlev_E_position = newlev_E.transform.position;
 				newlev_E_position.x = transform.parent.transform.position.x - distance;
 				newlev_E.transform.position = newlev_E_position;
 			}
-			if (right == ha) {
+			if (right == true) {
 				GameObject newlev_D = Instantiate (level [Random.Range (0, level_qty)]);
 				newlev_D.name = newlev_D.name.Replace ("city", "cityclone");
 				Vector3 newlev_D_position = newlev_D.transform.position;

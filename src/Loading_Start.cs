@@ -11,13 +11,13 @@ public class Loading_Start : MonoBehaviour
 
 	// -------------------------------------
 	public IEnumerator Start()
-	{   bool ha = true; 
+	{
 
 		yield return new WaitForSeconds (0.2f);   // WAIT TO START THE LEVEL
 
 		// -------------------------------------
 		// ==== START THE GAME ==============
-		if (start == ha)
+		if (start == true)
 		{
 			// Random.Range(1, 10) on ints gives 1 to 9, so Levels_A loads 5 times in 9 and
 			// Levels_B 4 times in 9.
@@ -27,7 +27,7 @@ public class Loading_Start : MonoBehaviour
 
 		// -------------------------------------
 		// ==== RESTART THE GAME AFTER HS ========
-		if (restart == ha){
+		if (restart == true){
 			yield return new WaitForSeconds (0.2f);
 			// An object with this exact name must exist. DontRequireReceiver only covers a missing
 			// Show method, not a missing object.
@@ -40,7 +40,7 @@ public class Loading_Start : MonoBehaviour
 
 		// -------------------------------------
 		// ==== START THE GAME AFTER HS ========
-		if (mainmenu == ha){
+		if (mainmenu == true){
 			yield return new WaitForSeconds (0.2f);
 			GameObject.Find("HeyZap").SendMessage("Show", SendMessageOptions.DontRequireReceiver);
 			yield return new WaitForSeconds (4);

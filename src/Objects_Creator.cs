@@ -29,9 +29,8 @@ public class Objects_Creator : MonoBehaviour
     public virtual void Update()
     {
         // Keeps the creator distance_from_player ahead of the player on z.
-        var new_z = player.transform.position.z + distance_from_player;
         var pos = transform.position;
-        pos.z = new_z;
+        pos.z = player.transform.position.z + distance_from_player;
         transform.position = pos;
         distance_actual = transform.position.z;
 
@@ -53,9 +52,8 @@ public class Objects_Creator : MonoBehaviour
         clone_pos.x = transform.position.x;
         clone.transform.position = clone_pos;
         // The clone sits 20 units behind the creator, at the creator's current x.
-        var new_z = transform.position.z - 20;
         clone_pos = clone.transform.position;
-        clone_pos.z = new_z;
+        clone_pos.z = transform.position.z - 20;
         clone.transform.position = clone_pos;
         // Yields 1 to 6; the lane picked here sets x for the next spawn, not this one.
         position = UnityEngine.Random.Range(1, 7);

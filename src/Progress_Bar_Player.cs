@@ -23,11 +23,10 @@ public class Progress_Bar_Player : MonoBehaviour {
 	}
 
 	public IEnumerator Progress_Bar(){
-		var ha = true;
 		while(true) {
 			yield return new WaitForSeconds (0.1f);
 			// The bar only moves while Controller.can_play is true.
-			if (Controller.can_play == ha) {
+			if (Controller.can_play == true) {
 				Vector3 bar_position = GetComponent<RectTransform>().localPosition;
 				// Bar x is player z times the scale, so z 0 maps to bar x 0.
 				bar_position.x = player.transform.position.z * distance_total;

@@ -13,25 +13,22 @@ public class RotateObjects : MonoBehaviour
         // "X" sets a random x angle from 1 to 299 every frame, giving a jitter rather than a spin.
         if (angle == "X")
         {
-            int random_x = UnityEngine.Random.Range(1, 300);
             Vector3 angles_x = transform.eulerAngles;
-            angles_x.x = random_x;
+            angles_x.x = UnityEngine.Random.Range(1, 300);
             transform.eulerAngles = angles_x; 
         }
         if (angle == "Y")
         {
             // "Y" and "Z" turn at rotationSpeed degrees per second, 160 by default, independent of
             // frame rate.
-            float new_y = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
             Vector3 angles_y = transform.eulerAngles;
-            angles_y.y = new_y;
+            angles_y.y = angles_y.y + rotationSpeed * Time.deltaTime;
             transform.eulerAngles = angles_y; 
         }
         if (angle == "Z")
         {
-            float new_z = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
             Vector3 angles_z = transform.eulerAngles;
-            angles_z.z = new_z;
+            angles_z.z = angles_z.z + rotationSpeed * Time.deltaTime;
             transform.eulerAngles = angles_z; 
         }
     }

@@ -17,9 +17,8 @@ public class Shield_Controller : MonoBehaviour
         if (Controller.can_play)
         {
             // Shrinks 0.07 per second while playing; from 1 it would be at 0.16 after 12 s.
-            var new_y = GetComponent<RectTransform>().localScale.y - (0.07f*Time.deltaTime);
             var scale = GetComponent<RectTransform>().localScale;
-            scale.y = new_y;
+            scale.y = scale.y - (0.07f*Time.deltaTime);
             GetComponent<RectTransform>().localScale = scale;
         }
 

@@ -30,10 +30,9 @@ public class Timer_Controller : MonoBehaviour {
 	}
 
 	public IEnumerator Time_Start(){
-		var ha = true;
 		while(true){
 			yield return new WaitForSeconds(0.1f);
-			if(Controller.can_play == ha) {
+			if(Controller.can_play == true) {
 				// Ticks in 0.1 s steps only while can_play is true. Float steps can leave time
 				// slightly below zero, which Update clamps.
 				if (time > 0) {

@@ -14,12 +14,11 @@ public class Timer_Warning : MonoBehaviour {
 	}
 
 	public IEnumerator Start_Blink(){
-		var ha = true;
 		while (true) {
 			
 			yield return new WaitForSeconds (0.3f);
 			if (Timer_Controller.time < 10) {
-				if (GetComponent<RawImage> ().enabled == ha) 
+				if (GetComponent<RawImage> ().enabled == true) 
 						GetComponent<RawImage> ().enabled = false;
 				else 	GetComponent<RawImage> ().enabled =	true;
 			}

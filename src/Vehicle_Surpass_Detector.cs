@@ -10,7 +10,7 @@ public class Vehicle_Surpass_Detector : MonoBehaviour
     {
         if (Controller.can_play && other.transform.tag == "player_collider")
         {
-            var effect_clone = Instantiate(effect);
+            Instantiate(effect);
             // Removed on first player contact, so each overtake spawns one effect.
             Destroy(gameObject);
         }

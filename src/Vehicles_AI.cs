@@ -29,17 +29,15 @@ public class Vehicles_AI : MonoBehaviour
         {
             if (FR)
             {
-                var new_y = transform.root.eulerAngles.y - (turn_speed*Time.deltaTime);
                 var angles = transform.root.eulerAngles;
-                angles.y = new_y;
+                angles.y = angles.y - (turn_speed*Time.deltaTime);
                 transform.root.eulerAngles = angles;
             }
 
             if (FL)
             {
-                var new_y = transform.root.eulerAngles.y + (turn_speed*Time.deltaTime);
                 var angles = transform.root.eulerAngles;
-                angles.y = new_y;
+                angles.y = angles.y + (turn_speed*Time.deltaTime);
                 transform.root.eulerAngles = angles;
             }
         }
