@@ -6,7 +6,7 @@ using Xunit;
 public class MenuTests : GameTest
 {
     [Fact]
-    public void J1_loading_loads_a_level_at_once_or_after_the_ad()
+    public void loading_loads_a_level_at_once_or_after_the_ad()
     {
         Add<Loading_Start>("Loading").start = true;
         Roll(5);
@@ -31,7 +31,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J20_pause_stops_time_once_and_the_pause_menu_resumes_restarts_or_leaves()
+    public void pause_stops_time_once_and_the_pause_menu_resumes_restarts_or_leaves()
     {
         var audio = Add<Receiver>("Audio_Controller");
         var sound = Add<AudioSource>("Player_Object");
@@ -72,7 +72,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J23_rate_screen_store_links_and_one_gift_popup()
+    public void rate_screen_store_links_and_one_gift_popup()
     {
         var heyzap = Add<Receiver>("HeyZap");
         var rate = Add<Canvas_Rate>("Rate");
@@ -103,7 +103,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J24_special_offer_sets_the_menu_layer_closes_and_its_stars_turn()
+    public void special_offer_sets_the_menu_layer_closes_and_its_stars_turn()
     {
         var audio = Add<Receiver>("Audio_Controller");
         var offer = Add<Canvas_SpecialOffer>("Offer");
@@ -125,7 +125,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J26_interstitial_is_cached_then_shown_once_and_cached_again_and_the_ad_animates()
+    public void interstitial_is_cached_then_shown_once_and_cached_again_and_the_ad_animates()
     {
         var ad = Add<ad>("Ad", typeof(Animation)).GetComponent<Animation>();
         Assert.Empty(Printed(() => { Add<ChartBoost_Show>("Early"); Run(0.3f); }));
@@ -141,7 +141,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J27_readouts_show_their_values_as_whole_numbers()
+    public void readouts_show_their_values_as_whole_numbers()
     {
         (Controller.level, Distance_Controller.distance, Record_Controller.record, Turbo_Score_Controller.turbo_score) = (3, 12.4f, 5, 2.6f);
         Controller_Drift_Total.drift_total = 9;
@@ -158,7 +158,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J28_decorations_turn_and_take_a_random_texture()
+    public void decorations_turn_and_take_a_random_texture()
     {
         var turning = new[] { "X", "Y", "Z" }.Select(axis => { var rotate = Add<RotateObjects>(axis); rotate.angle = axis; return rotate.transform; }).ToArray();
         var sign = Add<Texture_Update>("Sign", typeof(Renderer));

@@ -5,7 +5,7 @@ using Xunit;
 public class PickupTests : GameTest
 {
     [Fact]
-    public void J15_coins_are_placed_and_count_once_while_playing()
+    public void coins_are_placed_and_count_once_while_playing()
     {
         var creator = Add<Coins_Creator>("Creator");
         creator.coins_set = Host.Prefab("Coins");
@@ -27,7 +27,7 @@ public class PickupTests : GameTest
     }
 
     [Fact]
-    public void J16_fuel_drains_while_playing_ends_the_race_when_empty_and_refills_from_pickups()
+    public void fuel_drains_while_playing_ends_the_race_when_empty_and_refills_from_pickups()
     {
         var player = new GameObject("Player_Object");
         var fuel = Add<Fuel_Controller>("Fuel_Bar", typeof(RectTransform));
@@ -62,7 +62,7 @@ public class PickupTests : GameTest
     }
 
     [Fact]
-    public void J17_time_pickups_appear_under_thirty_seconds_and_add_twenty()
+    public void time_pickups_appear_under_thirty_seconds_and_add_twenty()
     {
         Timer_Controller.time = 40;
         var early = Add<CheckPoint_Time_Creator>("Early");
@@ -87,7 +87,7 @@ public class PickupTests : GameTest
     }
 
     [Fact]
-    public void J18_turbo_pickup_makes_its_effect_and_the_shield_bar_runs_down()
+    public void turbo_pickup_makes_its_effect_and_the_shield_bar_runs_down()
     {
         var turbo = Add<Turbo_Trigger>("Turbo");
         turbo.effect_turbo = Host.Prefab("Effect");
@@ -110,7 +110,7 @@ public class PickupTests : GameTest
     }
 
     [Fact]
-    public void J19_boarding_switches_camera_brings_passengers_who_walk_to_the_door()
+    public void boarding_switches_camera_brings_passengers_who_walk_to_the_door()
     {
         var cut = Add<Camera_Controller>("Cameras");
         (cut.camera_01, cut.camera_02, cut.controls) = (new GameObject("Main"), new GameObject("Second"), new GameObject("Controls"));

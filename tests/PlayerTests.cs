@@ -4,7 +4,7 @@ using Xunit;
 public class PlayerTests : GameTest
 {
     [Fact]
-    public void J12_player_is_named_held_low_eased_to_its_lane_blocked_pushed_and_followed()
+    public void player_is_named_held_low_eased_to_its_lane_blocked_pushed_and_followed()
     {
         var player = Add<Collider>("Bike", typeof(Player)).gameObject;
         player.tag = "Player";
@@ -37,7 +37,7 @@ public class PlayerTests : GameTest
     }
 
     [Fact]
-    public void J13_slow_contacts_take_four_lives_then_crash_once()
+    public void slow_contacts_take_four_lives_then_crash_once()
     {
         var player = Crashable(20);
         var vehicle = Tagged("vehicle");
@@ -58,7 +58,7 @@ public class PlayerTests : GameTest
     }
 
     [Fact]
-    public void J13_a_contact_above_100_kmh_crashes_at_once()
+    public void a_contact_above_100_kmh_crashes_at_once()
     {
         var player = Crashable(30);
         Run(0.02f);
@@ -77,7 +77,7 @@ public class PlayerTests : GameTest
     }
 
     [Fact]
-    public void J14_speed_shows_in_kmh_sets_the_engine_pitch_and_starts_dust_and_wheels()
+    public void speed_shows_in_kmh_sets_the_engine_pitch_and_starts_dust_and_wheels()
     {
         var body = Add<Rigidbody>("Player_Object");
         var meter = Add<Velocimeter>("Meter", typeof(TextMesh));

@@ -5,7 +5,7 @@ using Xunit;
 public class ProgressTests : GameTest
 {
     [Fact]
-    public void J21_next_raises_and_saves_the_level_which_the_next_run_reads()
+    public void next_raises_and_saves_the_level_which_the_next_run_reads()
     {
         new GameObject("Audio_Controller");
         new GameObject("HeyZap");
@@ -24,7 +24,7 @@ public class ProgressTests : GameTest
     }
 
     [Fact]
-    public void J22_music_choice_carries_over_to_the_next_run()
+    public void music_choice_carries_over_to_the_next_run()
     {
         var music = Add<AudioSource>("Controller", typeof(Controller));
         var button = Add<Button_Music>("Button", typeof(Image));
@@ -47,7 +47,7 @@ public class ProgressTests : GameTest
     }
 
     [Fact]
-    public void J25_purchases_add_money_that_the_next_run_has()
+    public void purchases_add_money_that_the_next_run_has()
     {
         Add<GPGS_Item>("Item").item = 1;
         Add<GPGS_Item>("Item").item = 2;
@@ -64,7 +64,7 @@ public class ProgressTests : GameTest
 public class ScreenTests : GameTest
 {
     [Fact]
-    public void J21_score_table_shows_the_banner_ranks_shares_restarts_unsaved_and_leaves()
+    public void score_table_shows_the_banner_ranks_shares_restarts_unsaved_and_leaves()
     {
         var heyzap = Add<Receiver>("HeyZap");
         var gpgs = Add<Receiver>("GPGS");
@@ -91,7 +91,7 @@ public class ScreenTests : GameTest
     }
 
     [Fact]
-    public void J22_tracks_siren_horn_clicks_and_giro_play_and_the_choices_are_saved()
+    public void tracks_siren_horn_clicks_and_giro_play_and_the_choices_are_saved()
     {
         var track = Add<Sound_Controller>("Sound", typeof(AudioSource));
         (track.audio_01, track.audio_03) = (new AudioClip("1"), new AudioClip("3"));
@@ -130,7 +130,7 @@ public class ScreenTests : GameTest
     }
 
     [Fact]
-    public void J25_unlocks_money_readout_debug_toggles_and_statistic_bars()
+    public void unlocks_money_readout_debug_toggles_and_statistic_bars()
     {
         Add<GPGS_Item>("All").item = 3;
         Add<item>("Item").ct = 6;

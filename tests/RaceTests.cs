@@ -5,7 +5,7 @@ using Xunit;
 public class RaceTests : GameTest
 {
     [Fact]
-    public void J2_race_opens_with_the_traffic_light_and_play_after_five_seconds()
+    public void race_opens_with_the_traffic_light_and_play_after_five_seconds()
     {
         var heyzap = Add<Receiver>("HeyZap");
         Add<GamePlay_Controller>("GamePlay");
@@ -41,7 +41,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J3_race_clock_falls_only_while_playing_and_ends_the_race_once()
+    public void race_clock_falls_only_while_playing_and_ends_the_race_once()
     {
         Challengers_Controller.challengers = 2;
         Controller.can_play = false;
@@ -68,7 +68,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J3_warning_blinks_only_under_ten_seconds_and_time_left_is_scaled()
+    public void warning_blinks_only_under_ten_seconds_and_time_left_is_scaled()
     {
         Timer_Controller.time = 25;
         var left = Add<Time_Left_Controller>("Left", typeof(Text));
@@ -89,7 +89,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J4_rivals_left_follow_the_level_and_the_last_one_ends_the_race_once()
+    public void rivals_left_follow_the_level_and_the_last_one_ends_the_race_once()
     {
         Controller.level = 0;
         var shade = Add<Challengers_Controller>("Shade", typeof(Text));
@@ -124,7 +124,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J5_rival_rider_takes_a_lane_loses_life_per_hit_and_crashes_once()
+    public void rival_rider_takes_a_lane_loses_life_per_hit_and_crashes_once()
     {
         var root = Add<Receiver>("Rival");
         var rider = Child(root.gameObject, "Rider").AddComponent<Challenger>();
@@ -163,7 +163,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J5_selector_and_animation_show_a_model_and_play_the_mount()
+    public void selector_and_animation_show_a_model_and_play_the_mount()
     {
         var selector = Add<Challenger_Selector>("Selector");
         (selector.challenger_01, selector.challenger_02, selector.challenger_03) = (new GameObject("Model 1"), new GameObject("Model 2"), new GameObject("Model 3"));
@@ -180,7 +180,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J6_rival_drives_from_five_seconds_up_to_its_level_speed_and_slows_after_a_crash()
+    public void rival_drives_from_five_seconds_up_to_its_level_speed_and_slows_after_a_crash()
     {
         Controller.level = 5;
         var player = new GameObject("Player_Object");
@@ -212,7 +212,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J7_place_counts_rivals_ahead_and_the_finish_gives_the_table_of_that_place_once()
+    public void place_counts_rivals_ahead_and_the_finish_gives_the_table_of_that_place_once()
     {
         var player = new GameObject("Player_Object");
         var place = Add<Position_Controller>("Place", typeof(Image));
@@ -253,7 +253,7 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void J7_distance_to_the_checkpoint_and_the_progress_bar_follow_the_player()
+    public void distance_to_the_checkpoint_and_the_progress_bar_follow_the_player()
     {
         var player = new GameObject("Player_Object");
         new GameObject("CheckPoint").transform.position = new Vector3(0, 0, 219);

@@ -4,7 +4,7 @@ using Xunit;
 public class TrafficTests : GameTest
 {
     [Fact]
-    public void J8_traffic_is_made_while_playing_drives_to_its_speed_and_goes_behind_the_player()
+    public void traffic_is_made_while_playing_drives_to_its_speed_and_goes_behind_the_player()
     {
         var player = new GameObject("Player_Object");
         Controller.can_play = false;
@@ -43,7 +43,7 @@ public class TrafficTests : GameTest
     }
 
     [Fact]
-    public void J8_side_sensors_overtakes_and_road_blocks()
+    public void side_sensors_overtakes_and_road_blocks()
     {
         var player = new GameObject("Player_Object");
         var bike = new GameObject("Bike");
@@ -82,7 +82,7 @@ public class TrafficTests : GameTest
     }
 
     [Fact]
-    public void J9_objects_are_made_ahead_of_the_player_each_time_it_moves_far_enough()
+    public void objects_are_made_ahead_of_the_player_each_time_it_moves_far_enough()
     {
         var player = new GameObject("Player_Object");
         var creator = Add<Objects_Creator>("Creator");
@@ -102,7 +102,7 @@ public class TrafficTests : GameTest
     }
 
     [Fact]
-    public void J10_road_segments_are_made_ahead_once_and_overlaps_and_random_parts_go()
+    public void road_segments_are_made_ahead_once_and_overlaps_and_random_parts_go()
     {
         var segment = new GameObject("city_01");
         segment.transform.position = new Vector3(0, 0, 200);
@@ -144,7 +144,7 @@ public class TrafficTests : GameTest
     }
 
     [Fact]
-    public void J11_clean_up_after_time_after_distance_and_after_being_passed()
+    public void clean_up_after_time_after_distance_and_after_being_passed()
     {
         new GameObject("Player_Object").transform.position = new Vector3(0, 0, 1000);
         var timed = Add<Destroy_AfterTime>("Timed");
